@@ -11,8 +11,8 @@ namespace MelriVik.Omni.Domain.DataModel.Loyalty.OrderHosp
     public class OrderHospTextModifierLine : IDisposable
     {
         /// <summary>
-        /// Every string starts as empty so that the calls to ToString on the kitchen status fields
-        /// in the summary work for instances built in code.
+        /// Every string starts as empty. The summary renders a null string as empty too, since
+        /// DataContractSerializer runs no constructor and a message may omit any member.
         /// </summary>
         public OrderHospTextModifierLine()
         {
@@ -90,8 +90,8 @@ namespace MelriVik.Omni.Domain.DataModel.Loyalty.OrderHosp
                                                              ModifierGroupCode,
                                                              Quantity.ToString(),
                                                              IsFreeText.ToString(),
-                                                            KitchenStatusRO.ToString(),
-                                                            KitchenStatusCodeRO.ToString());
+                                                            KitchenStatusRO,
+                                                            KitchenStatusCodeRO);
         }
     }
 }

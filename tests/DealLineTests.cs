@@ -107,5 +107,16 @@ namespace MelriVik.Omni.Domain.DataModel.Loyalty.OrderHosp.Tests
             Assert.Null(dealLine.DealLineItems);
             Assert.Null(item.TextModifierLines);
         }
+
+        [Fact]
+        public void TextModifierSummaryRendersOmittedStatusAsEmpty()
+        {
+            var text = Read<OrderHospTextModifierLine>("<OrderHospTextModifierLine xmlns=\"" + Ns + "\">" +
+                "<Description>no ice</Description><IsFreeText>true</IsFreeText></OrderHospTextModifierLine>");
+
+            var summary = text.ToString();
+            Assert.Contains("Description: no ice", summary);
+            Assert.Contains("IsFreeText: True", summary);
+        }
     }
 }
