@@ -1,7 +1,6 @@
 using System.IO;
 using System.Runtime.Serialization;
 using System.Text;
-using MelriVik.Omni.Domain.DataModel.Loyalty.OrderHosp;
 using Xunit;
 
 namespace MelriVik.Omni.Domain.DataModel.Loyalty.OrderHosp.Tests
@@ -9,6 +8,7 @@ namespace MelriVik.Omni.Domain.DataModel.Loyalty.OrderHosp.Tests
     public class DealLineTests
     {
         private const string Ns = "http://vendor.example/OmniService/Loy/2017";
+        private const string DealLineWithoutLists = "<OrderHospDealLine xmlns=\"" + Ns + "\"><DealLineId>DL-1</DealLineId></OrderHospDealLine>";
 
         private static T Read<T>(string xml)
         {
@@ -51,7 +51,7 @@ namespace MelriVik.Omni.Domain.DataModel.Loyalty.OrderHosp.Tests
         [Fact]
         public void OmittedListReadsBackNull()
         {
-            var read = Read<OrderHospDealLine>("<OrderHospDealLine xmlns=\"" + Ns + "\"><DealLineId>DL-1</DealLineId></OrderHospDealLine>");
+            var read = Read<OrderHospDealLine>(DealLineWithoutLists);
 
             Assert.Equal("DL-1", read.DealLineId);
             Assert.Null(read.DealLineItems);
@@ -72,7 +72,7 @@ namespace MelriVik.Omni.Domain.DataModel.Loyalty.OrderHosp.Tests
         [Fact]
         public void SummaryReturnsWhenListsAreNull()
         {
-            var noItems = Read<OrderHospDealLine>("<OrderHospDealLine xmlns=\"" + Ns + "\"><DealLineId>DL-1</DealLineId></OrderHospDealLine>");
+            var noItems = Read<OrderHospDealLine>(DealLineWithoutLists);
             var itemWithoutModifiers = Read<OrderHospDealLine>("<OrderHospDealLine xmlns=\"" + Ns + "\"><DealLineItems>" +
                 "<OrderHospDealLineItem><LineNumber>3</LineNumber></OrderHospDealLineItem></DealLineItems></OrderHospDealLine>");
 
