@@ -99,7 +99,7 @@ namespace MelriVik.Omni.Domain.DataModel.Loyalty.OrderHosp.Tests
         [Fact]
         public void DisposeToleratesListsOmittedByTheMessage()
         {
-            var dealLine = Read<OrderHospDealLine>("<OrderHospDealLine xmlns=\"" + Ns + "\"/>");
+            var dealLine = Read<OrderHospDealLine>(DealLineWithoutLists);
             var item = Read<OrderHospDealLineItem>("<OrderHospDealLineItem xmlns=\"" + Ns + "\"/>");
 
             dealLine.Dispose();
