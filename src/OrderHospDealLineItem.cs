@@ -22,15 +22,15 @@ namespace MelriVik.Omni.Domain.DataModel.Loyalty.OrderHosp
             this.LineNumber = 0;
             this.Description = String.Empty;
             this.PriceAdjustment = 0.0M;
-            this.NetPrice = (decimal)0.0;
-            this.Price = (decimal)0.0;
+            this.NetPrice = 0M;
+            this.Price = 0M;
             // Quantity starts at 1, so a new item counts as one unit unless a quantity is set.
             // Text modifier lines start at 0 instead.
             this.Quantity = 1.0M;
             this.DiscountAmount = 0.0M;
             this.DiscountPercent = 0.0M;
-            this.NetAmount = (decimal)0.0;
-            this.TAXAmount = (decimal)0.0;
+            this.NetAmount = 0M;
+            this.TAXAmount = 0M;
             this.ModifierLines = new List<OrderHospModifierLine>();
             this.TextModifierLines = new List<OrderHospTextModifierLine>();
         }

@@ -24,14 +24,14 @@ namespace MelriVik.Omni.Domain.DataModel.Loyalty.OrderHosp
             this.BarcodeId = String.Empty;
             this.VariantId = String.Empty;
             this.Uom = String.Empty;
-            this.NetPrice = (decimal)0.0;
-            this.Price = (decimal)0.0;
+            this.NetPrice = 0M;
+            this.Price = 0M;
             // A modifier defaults to one unit, the same as a deal line item.
             this.Quantity = 1.0M;
             this.DiscountAmount = 0.0M;
             this.DiscountPercent = 0.0M;
-            this.NetAmount = (decimal)0.0;
-            this.TAXAmount = (decimal)0.0;
+            this.NetAmount = 0M;
+            this.TAXAmount = 0M;
             // Manual discounts are kept separate from DiscountAmount and DiscountPercent, so both
             // kinds can be carried side by side.
             this.ManualDiscountPercent = 0.0M;

@@ -26,7 +26,7 @@ namespace MelriVik.Omni.Domain.DataModel.Loyalty.OrderHosp
             this.ModifierGroupCode = String.Empty;
             // Quantity defaults to 0, not 1 as on priced lines, so a text modifier counts no units
             // unless a quantity is set.
-            this.Quantity = (decimal)0.0;
+            this.Quantity = 0M;
             this.IsFreeText = false;
         }
 
